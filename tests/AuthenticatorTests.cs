@@ -4,39 +4,42 @@ using System.Threading.Tasks;
 using AutoUpdater.Authentication;
 using Xunit;
 
-public class AuthenticatorTests
+namespace AutoUpdater.Tests
 {
-    [Fact]
-    public async Task ExampleAcceptsOnlyItsOwnPairOrdinally()
+    public class AuthenticatorTests
     {
-        AutoUpdaterAuthenticator authenticator = new ExampleAuthenticator();
-        var log = new StringWriter();
-        Console.SetOut(log);
-        var (username, password) = await authenticator.OnClientAuthenticate();
+        [Fact]
+        public async Task ExampleAcceptsOnlyItsOwnPairOrdinally()
+        {
+            AutoUpdaterAuthenticator authenticator = new ExampleAuthenticator();
+            var log = new StringWriter();
+            Console.SetOut(log);
+            var (username, password) = await authenticator.OnClientAuthenticate();
 
-        Assert.True(await authenticator.OnServerAuthenticate(username, password));
-        Assert.Contains("Authenticating username User", log.ToString());
-        Assert.False(await authenticator.OnServerAuthenticate(username, "password"));
-        Assert.False(await authenticator.OnServerAuthenticate("user", password));
-    }
+            Assert.True(await authenticator.OnServerAuthenticate(username, password));
+            Assert.Contains("Authenticating username User", log.ToString());
+            Assert.False(await authenticator.OnServerAuthenticate(username, "password"));
+            Assert.False(await authenticator.OnServerAuthenticate("user", password));
+        }
 
-    [Fact]
-    public async Task TokenIsSentAsUsernameAndAccepted()
-    {
-        AutoUpdaterAuthenticator authenticator = new TokenAuthenticator { Token = "abc" };
-        var (username, password) = await authenticator.OnClientAuthenticate();
+        [Fact]
+        public async Task TokenIsSentAsUsernameAndAccepted()
+        {
+            AutoUpdaterAuthenticator authenticator = new TokenAuthenticator { Token = "abc" };
+            var (username, password) = await authenticator.OnClientAuthenticate();
 
-        Assert.Equal(("abc", ""), (username, password));
-        Assert.True(await authenticator.OnServerAuthenticate(username, password));
-    }
+            Assert.Equal(("abc", ""), (username, password));
+            Assert.True(await authenticator.OnServerAuthenticate(username, password));
+        }
 
-    [Fact]
-    public async Task CredentialsSendsEmptyPairAndAccepts()
-    {
-        AutoUpdaterAuthenticator authenticator = new CredentialsAuthenticator();
-        var (username, password) = await authenticator.OnClientAuthenticate();
+        [Fact]
+        public async Task CredentialsSendsEmptyPairAndAccepts()
+        {
+            AutoUpdaterAuthenticator authenticator = new CredentialsAuthenticator();
+            var (username, password) = await authenticator.OnClientAuthenticate();
 
-        Assert.Equal(("", ""), (username, password));
-        Assert.True(await authenticator.OnServerAuthenticate(username, password));
+            Assert.Equal(("", ""), (username, password));
+            Assert.True(await authenticator.OnServerAuthenticate(username, password));
+        }
     }
 }
